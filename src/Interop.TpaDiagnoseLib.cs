@@ -76,6 +76,15 @@ namespace Interop.TpaDiagnoseLib
             m_ConnectionPointContainer = ((IConnectionPointContainer)(container));
         }
 
+        public void Finalize() {
+            if ((m_ConnectionPoint != null)) {
+                foreach (_DTpaDiagnoseEvents_SinkHelper sink in m_aEventSinkHelpers) {
+                    m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                }
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+            }
+        }
+        
         public void Dispose() {
             // Dispose reuses the finalizer's teardown, then suppresses finalization so that
             // teardown does not run a second time.
@@ -119,6 +128,34 @@ namespace Interop.TpaDiagnoseLib
         [MethodImpl(MethodImplOptions.PreserveSig|MethodImplOptions.InternalCall)]
         [DispId(1)]
         void Workspace(int addrModule, [MarshalAs(UnmanagedType.BStr)] string pathTpaIni);
+    }
+    
+    /// <summary>
+    /// _DTpaDiagnoseEvents Interface
+    /// </summary>
+    [ComImport()]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    [Guid("DDA3D463-71EE-4BEB-94A9-FE860B8609EE")]
+    public interface _DTpaDiagnoseEvents {
+    }
+    
+    /// <summary>
+    /// _DTpaDiagnoseEvents_Event Interface
+    /// </summary>
+    [ComVisible(false)]
+    [ComEventInterface(typeof(_DTpaDiagnoseEvents), typeof(_DTpaDiagnoseEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _DTpaDiagnoseEvents_Event {
+    }
+    
+    /// <summary>
+    /// TpaDiagnose Interface
+    /// </summary>
+    [ComImport()]
+    [Guid("E4DABBC8-6703-4918-BE90-BD454F94C097")]
+    [CoClass(typeof(TpaDiagnoseClass))]
+    public interface TpaDiagnose : _DTpaDiagnose, _DTpaDiagnoseEvents_Event {
     }
 }
 #pragma warning restore CS1591
