@@ -76,7 +76,11 @@ namespace Interop.TpaDiagnoseLib
             m_ConnectionPointContainer = ((IConnectionPointContainer)(container));
         }
 
-        public void Finalize() {
+        ~_DTpaDiagnoseEvents_EventProvider() {
+            this.Teardown();
+        }
+
+        private void Teardown() {
             if ((m_ConnectionPoint != null)) {
                 foreach (_DTpaDiagnoseEvents_SinkHelper sink in m_aEventSinkHelpers) {
                     m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -88,7 +92,7 @@ namespace Interop.TpaDiagnoseLib
         public void Dispose() {
             // Dispose reuses the finalizer's teardown, then suppresses finalization so that
             // teardown does not run a second time.
-            this.Finalize();
+            this.Teardown();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -25,6 +25,7 @@ namespace Interop.TpaDiagnoseLib.Tests
             Assert.Equal(typeof(_DTpaDiagnoseEvents), events.SourceInterface);
             Assert.Equal(events.SourceInterface.FullName + "\0\0", typeof(TpaDiagnoseClass).GetCustomAttribute<ComSourceInterfacesAttribute>().Value);
             Assert.Equal("_DTpaDiagnoseEvents_EventProvider", events.EventProvider.Name);
+            Assert.Equal(events.EventProvider, events.EventProvider.GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance).DeclaringType);
             ((IDisposable)Activator.CreateInstance(events.EventProvider, new TpaDiagnoseControl())).Dispose();
             TargetInvocationException refused = Assert.Throws<TargetInvocationException>(() => Activator.CreateInstance(events.EventProvider, new object()));
             Assert.IsType<InvalidCastException>(refused.InnerException);
