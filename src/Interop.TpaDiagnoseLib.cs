@@ -41,7 +41,7 @@ namespace Interop.TpaDiagnoseLib
         private void Init() {
             // The IID of the event sink interface, built from its sixteen raw bytes in the Guid
             // byte-array layout.
-            System.Guid tmp = new System.Guid(new byte[] {
+            System.Guid sinkIid = new System.Guid(new byte[] {
                     99,
                     212,
                     163,
@@ -61,7 +61,7 @@ namespace Interop.TpaDiagnoseLib
             // Looks up the connection point for the sink interface by its IID; the result is null
             // if the container does not expose it, so later calls on m_ConnectionPoint depend on
             // this succeeding.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out m_ConnectionPoint);
+            m_ConnectionPointContainer.FindConnectionPoint(ref sinkIid, out m_ConnectionPoint);
             // The sink list is created only here, so nothing may use it before Init has run.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
