@@ -30,7 +30,7 @@ namespace Interop.TpaDiagnoseLib
     /// <summary>
     /// Event source helper class supporting sink interface '_DTpaDiagnoseEvents'.
     /// </summary>
-    internal sealed partial class _DTpaDiagnoseEvents_EventProvider : _DTpaDiagnoseEvents_Event, System.IDisposable {
+    internal sealed class _DTpaDiagnoseEvents_EventProvider : _DTpaDiagnoseEvents_Event, System.IDisposable {
         
         private IConnectionPointContainer m_ConnectionPointContainer;
         
@@ -79,7 +79,7 @@ namespace Interop.TpaDiagnoseLib
         }
 
         private void Teardown() {
-            if ((m_ConnectionPoint != null)) {
+            if (m_ConnectionPoint != null) {
                 foreach (_DTpaDiagnoseEvents_SinkHelper sink in m_aEventSinkHelpers) {
                     m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                 }
